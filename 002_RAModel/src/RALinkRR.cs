@@ -118,8 +118,8 @@ public class RALinkRR : RALink
 
         double _jointOffset, _jointAngle, _jointLength, _twistAngle;
         _joint.GetDHParams(_frame, out _jointOffset, out _jointAngle, out _jointLength, out _twistAngle);
-        double _velocity = _joint.VelocityList[_frame];
-        double _acceleration = _joint.AccelerationList[_frame];
+        double _velocity = previousJoint.VelocityList[_frame];
+        double _acceleration = previousJoint.AccelerationList[_frame];
         double _cTheta = Math.Cos(_jointAngle);
         double _sTheta = Math.Sin(_jointAngle);
         double _cAlpha = Math.Cos(_twistAngle);
