@@ -275,12 +275,12 @@ namespace RAUserInterface
                 // Case numbers follow the item order set in Populate3DOFRobots.
                 case 0: cmd3R_Click(); break;
                 case 1: cmd3P_Click(); break;
-                case 2: cmdRRP_Click(); break;
-                case 3: cmdRPR_Click(); break;
-                case 4: cmdRPP_Click(); break;
-                case 5: cmdPPR_Click(); break;
-                case 6: cmdPRP_Click(); break;
-                case 7: cmdPRR_Click(); break;
+                case 2: cmdRRP_Click(null, EventArgs.Empty); break;
+                case 3: cmdRPR_Click(null, EventArgs.Empty); break;
+                case 4: cmdRPP_Click(null, EventArgs.Empty); break;
+                case 5: cmdPPR_Click(null, EventArgs.Empty); break;
+                case 6: cmdPRP_Click(null, EventArgs.Empty); break;
+                case 7: cmdPRR_Click(null, EventArgs.Empty); break;
             }
         }
 

@@ -247,8 +247,8 @@ namespace RAUserInterface
                     // CurveList, which moves it last in drawing and legend order.
                     myCurve = graphPane.AddCurve(_graphPlotClass.GraphPlotProperty.Name,
                         _graphPlotClass.PointPairList, _graphPlotClass.GraphPlotProperty.Color, _graphPlotClass.GraphPlotProperty.Symbol);
-                    myCurve.Line.Style = _graphPlotClass.GraphPlotProperty.LineStyle;
-                    myCurve.Line.Width = 2.0f;
+                    ((LineItem)myCurve).Line.Style = _graphPlotClass.GraphPlotProperty.LineStyle;
+                    ((LineItem)myCurve).Line.Width = 2.0f;
                     plotCurveDictionary.Add(_graphPlotClass, myCurve);
                     zg1.AxisChange(); this.Refresh();
                 }
