@@ -119,5 +119,202 @@ namespace RoboAnalyzer.Tests
 			Assert.Same(link.LinkCGProperty, properties["CG"].GetValue(shown));
 			Assert.Same(link.LinkGraphicProperty, properties["Graphic"].GetValue(shown));
 		}
+			string[] Labels(string _prefix)
+		{
+			string[] texts = new string[16];
+			for (int i = 0; i < 16; i++)
+				texts[i] = Get<Label>(DHForm, _prefix + (i / 4 + 1) + (i % 4 + 1)).Text;
+			return texts;
+		}
+		
+		[Fact]
+		public void DHVisualizationStepsThroughTheParameters()
+		{
+			RARobotClass robot = RAGlobalClass.ActiveRobot;
+			DataGridView grid = Get<DataGridView>(DHForm, "dGView");
+			Timer timer = Get<Timer>(DHForm, "dhVisualizeTimer");
+			Call(DHForm, "cmdDHVisualizeLinkLength_Click", null, EventArgs.Empty);
+			Assert.Equal(MarkerMode.DHVisualize, robot.MarkerMode);
+			Assert.True(robot.LinkList[0].ShowDHVisualize);
+			Assert.Equal(DHVisualize.LinkLength, robot.LinkList[0].DHVisualize);
+			Assert.Equal(System.Drawing.Color.Yellow, grid[4, 0].Style.BackColor);
+			for (int i = 0; i < 60; i++)
+				Call(DHForm, "dhVisualizeTimer_Tick", null, EventArgs.Empty);
+			Assert.Equal(50, robot.DHVisualizeIndex);
+			Assert.False(timer.Enabled);
+			
+			// All joints: 200 steps for each joint in turn, the row highlight moving on.
+			Call(DHForm, "cmdDHVisualizeAllJoints_Click", null, EventArgs.Empty);
+			for (int i = 0; i < 260; i++)
+				Call(DHForm, "dhVisualizeTimer_Tick", null, EventArgs.Empty);
+			Assert.True(robot.LinkList[1].ShowDHVisualize);
+			Assert.False(robot.LinkList[0].ShowDHVisualize);
+			Assert.Equal(System.Drawing.Color.Yellow, grid[3, 1].Style.BackColor);
+			Assert.Equal(System.Drawing.Color.White, grid[5, 0].Style.BackColor);
+			
+			Call(DHForm, "cmdDHVisualizeNone_Click", null, EventArgs.Empty);
+			Assert.Equal(MarkerMode.Noting, robot.MarkerMode);
+			Assert.False(timer.Enabled);
+			Assert.False(robot.LinkList[1].ShowDHVisualize);
+		}
+		
+		[Fact]
+		public void EndEffectorAndLinkConfigurationShowTheFrames()
+		{
+			RARobotClass robot = RAGlobalClass.ActiveRobot;
+			Call(DHForm, "cmdEEConfigUpdate_Click", null, EventArgs.Empty);
+			Assert.Equal(MarkerMode.EEConfig, robot.MarkerMode);
+			Assert.Equal(new[] {"1", "0", "0", "400", "0", "1", "0", "0", "0", "0", "1", "0", "0", "0", "0", "1"}, Labels("lblEEConfig"));
+			
+			// Link2 with joint 1 at 90 degrees: Tx(200) in its DH frame, (0, 400) in the base frame.
+			DataGridView grid = Get<DataGridView>(DHForm, "dGView");
+			grid.Rows[0].Cells["GridInitialValue"].Value = "90";
+			Call(DHForm, "dGView_CellEndEdit", grid, new DataGridViewCellEventArgs(6, 0));
+			Get<ComboBox>(DHForm, "cmbLinkConfig").SelectedIndex = 1;
+			Call(DHForm, "cmdLinkConfigUpdate_Click", null, EventArgs.Empty);
+			Assert.Equal(MarkerMode.LinkConfig, robot.MarkerMode);
+			Assert.Equal(1, robot.LinkConfigIndex);
+			Assert.Equal(new[] {"1", "0", "0", "200", "0", "1", "0", "0"}, new ArraySegment<string>(Labels("lblLinkConfig"), 0, 8));
+			Get<ComboBox>(DHForm, "cmbLinkConfigRelativeTo").SelectedIndex = 1;
+			Call(DHForm, "cmdLinkConfigUpdate_Click", null, EventArgs.Empty);
+			Assert.Equal(new[] {"0", "-1", "0", "0", "1", "0", "0", "400"}, new ArraySegment<string>(Labels("lblLinkConfig"), 0, 8));
+		}
+		
+		[Fact]
+		public void TheMeshArmsStandAtTheirDHChains()
+		{
+			string[][] tips = {new[] {"900", "0", "-335"}, new[] {"526.628", "139.692", "1100.599"}, new[] {"1293.6", "393.412", "762"}};
+			for (int arm = 0; arm < 3; arm++) {
+				Choose(5, arm);
+				Call(DHForm, "cmdEEConfigUpdate_Click", null, EventArgs.Empty);
+				string[] labels = Labels("lblEEConfig");
+				Assert.Equal(tips[arm], new[] {labels[3], labels[7], labels[11]});
+			}
+		}
+			TreeNode ResultNode(int _joint, int _result)
+		{
+			TreeView tree = Get<TreeView>(mainForm.BrowserForm, "treeView");
+			return tree.Nodes[1].Nodes[_joint].Nodes[_result];
+		}
+		
+		void Play()
+		{
+			for (int i = 0; i <= RAGlobalClass.ActiveRobot.TimeList.Count; i++)
+				Call(mainForm.Model3DForm, "playbackTimer_Tick", null, EventArgs.Empty);
+		}
+		
+		[Fact]
+		public void ForwardKinematicsPlaysToTheFinalPose()
+		{
+			Call(mainForm, "cmdFKin_Click", null, EventArgs.Empty);
+			Play();
+			Assert.Equal(100, RAGlobalClass.ActiveRobot.CurrentFrame);
+			Call(DHForm, "cmdEEConfigUpdate_Click", null, EventArgs.Empty);
+			Assert.Equal(new[] {"0", "1", "0", "-200", "-1", "0", "0", "-200"}, new ArraySegment<string>(Labels("lblEEConfig"), 0, 8));
+			Assert.Equal(3, ResultNode(0, 0).Parent.Nodes.Count);
+		}
+		
+		[Fact]
+		public void InverseDynamicsPlotsTheTorques()
+		{
+			Call(mainForm, "cmdIDyn_Click", null, EventArgs.Empty);
+			RAGraphPlot torque = (RAGraphPlot)ResultNode(1, 3).Tag;
+			RAJoint joint2 = RAGlobalClass.ActiveRobot.JointList[1];
+			Assert.Equal(101, torque.PointPairList.Count);
+			Assert.Equal(joint2.GenForceList[30], torque.PointPairList[30].Y);
+			Assert.Equal(3, torque.PointPairList[30].X, 9);
+		}
+		
+		[Fact]
+		public void ForwardDynamicsSwingsTheEditedPendulum()
+		{
+			Choose(0, 0);
+			DataGridView grid = Get<DataGridView>(DHForm, "dGView");
+			grid.Rows[0].Cells["GridInitialValue"].Value = "0";
+			Call(DHForm, "dGView_CellEndEdit", grid, new DataGridViewCellEventArgs(6, 0));
+			Call(mainForm, "cmdFDyn_Click", null, EventArgs.Empty);
+			RAGraphPlot value = (RAGraphPlot)ResultNode(0, 0).Tag;
+			RAGraphPlot acceleration = (RAGraphPlot)ResultNode(0, 2).Tag;
+			Assert.Equal(0, value.PointPairList[0].Y);
+			Assert.Equal(-14.715, acceleration.PointPairList[0].Y, 2);
+			Assert.True(value.PointPairList[10].Y < -0.5);
+		}
+		
+		[Fact]
+		public void GraphsFollowTheChecksAndExportAsCSV()
+		{
+			GraphForm graph = mainForm.GraphForm;
+			Call(mainForm, "cmdFKin_Click", null, EventArgs.Empty);
+			ResultNode(0, 0).Checked = true;
+			ResultNode(1, 1).Checked = true;
+			var curves = Get<System.Collections.Generic.Dictionary<RAGraphPlot, ZedGraph.CurveItem>>(graph, "plotCurveDictionary");
+			Assert.Equal(2, curves.Count);
+			
+			RAGraphPlot plot = (RAGraphPlot)ResultNode(1, 1).Tag;
+			Get<TreeView>(mainForm.BrowserForm, "treeView").SelectedNode = ResultNode(1, 1);
+			PropertyGrid grid = Get<PropertyGrid>(mainForm.BrowserForm, "propertyGrid");
+			Assert.Same(plot.GraphPlotProperty, grid.SelectedObject);
+			plot.GraphPlotProperty.Color = System.Drawing.Color.Red;
+			plot.GraphPlotProperty.LineStyle = System.Drawing.Drawing2D.DashStyle.Dash;
+			Call(mainForm.BrowserForm, "propertyGrid_PropertyValueChanged", grid, null);
+			Assert.Equal(System.Drawing.Color.Red, curves[plot].Color);
+			Assert.Equal(System.Drawing.Drawing2D.DashStyle.Dash, ((ZedGraph.LineItem)curves[plot]).Line.Style);
+			
+			ResultNode(0, 0).Checked = false;
+			Assert.Single(curves);
+			string file = System.IO.Path.GetTempFileName();
+			graph.GetType().GetField("m_CSVwriter", Members).SetValue(graph, new System.IO.StreamWriter(file));
+			Call(graph, "WriteCSVToStream");
+			Get<System.IO.StreamWriter>(graph, "m_CSVwriter").Close();
+			string[] rows = System.IO.File.ReadAllText(file).TrimEnd('\n').Split('\n');
+			Assert.Equal("frame, time,Joint2 Velocity (rad/s),", rows[0]);
+			Assert.Equal(102, rows.Length);
+			Assert.Equal("2,0.1," + plot.PointPairList[1].Y + ",", rows[2]);
+			
+			// Choosing another robot clears the results and the graph.
+			Choose(0, 0);
+			Assert.Empty(curves);
+			Assert.Single(Get<TreeView>(mainForm.BrowserForm, "treeView").Nodes);
+		}
+		
+		[Fact]
+		public void WristInverseKinematicsBuildsBothSolutions()
+		{
+			UserControlWrist wrist = new UserControlWrist(DHForm);
+			Form window = new Form();
+			window.Controls.Add(wrist);
+			window.Show();
+			Call(wrist, "cmdGenWrist_Click", null, EventArgs.Empty);
+			Assert.Equal("326.633", Get<TextBox>(wrist, "txtGenWristSoln1Theta1").Text);
+			Assert.Equal("-213.367", Get<TextBox>(wrist, "txtGenWristSoln2Theta1").Text);
+			
+			// Show builds the wrist at solution 2; its end-effector rotation is the input matrix.
+			Call(wrist, "cmdWristSoln2_Click", null, EventArgs.Empty);
+			Assert.Equal(3, RAGlobalClass.ActiveRobot.DOF);
+			Call(DHForm, "cmdEEConfigUpdate_Click", null, EventArgs.Empty);
+			string[] input = {"11", "12", "13", "21", "22", "23", "31", "32", "33"};
+			string[] labels = Labels("lblEEConfig");
+			for (int i = 0; i < 9; i++)
+				Assert.InRange(double.Parse(labels[i / 3 * 4 + i % 3]) - double.Parse(Get<TextBox>(wrist, "txtGenWrist" + input[i]).Text), -1e-3, 1e-3);
+			
+			Call(wrist, "cmdOK_Click", null, EventArgs.Empty);
+			RAJoint joint1 = RAGlobalClass.ActiveRobot.JointList[0];
+			Assert.Equal(326.633, joint1.JVInitial, 2);
+			Assert.Equal(-213.367, joint1.JVFinal, 2);
+			
+			// A matrix made from 30, 45 and 60 degrees gives those angles back.
+			double[,] made = {{-0.1268, -0.7803, -0.6124}, {0.9268, 0.1268, -0.3536}, {0.3536, -0.6124, 0.7071}};
+			for (int i = 0; i < 9; i++)
+				Get<TextBox>(wrist, "txtGenWrist" + input[i]).Text = made[i / 3, i % 3].ToString();
+			Call(wrist, "cmdGenWrist_Click", null, EventArgs.Empty);
+			Assert.Equal(new[] {"30", "45", "60"}, new[] {Math.Round(double.Parse(Get<TextBox>(wrist, "txtGenWristSoln1Theta1").Text)).ToString(),
+				Math.Round(double.Parse(Get<TextBox>(wrist, "txtGenWristSoln1Theta2").Text)).ToString(),
+				Math.Round(double.Parse(Get<TextBox>(wrist, "txtGenWristSoln1Theta3").Text)).ToString()});
+			
+			Get<TextBox>(wrist, "txtGenWrist11").Text = "a";
+			Call(wrist, "cmdGenWrist_Click", null, EventArgs.Empty);
+			Assert.True(Get<Label>(wrist, "lblGenWristInvalidData").Visible);
+			window.Close();
+		}
 	}
 }
