@@ -413,6 +413,8 @@ namespace RAUserInterface
             dGView[_col, _row].Style.SelectionForeColor = System.Drawing.Color.Red;
             dGView[_col, _row].Style.BackColor = System.Drawing.Color.Yellow;
             dGView[_col, _row].Style.SelectionBackColor = System.Drawing.Color.Yellow;
+            // Mono's grid does not repaint a cell when its style changes.
+            dGView.InvalidateCell(_col, _row);
 		}
 
 		/// <summary>
@@ -428,6 +430,7 @@ namespace RAUserInterface
             dGView[_col, _row].Style.SelectionForeColor = System.Drawing.Color.Black;
             dGView[_col, _row].Style.BackColor = System.Drawing.Color.White;
             dGView[_col, _row].Style.SelectionBackColor = System.Drawing.Color.White;
+            dGView.InvalidateCell(_col, _row);
 		}
 
 		/// <summary>

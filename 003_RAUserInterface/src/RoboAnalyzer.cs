@@ -60,7 +60,7 @@ namespace RAUserInterface
 			Host(dhParamForm, viewSplit.Panel2);
 			graphForm = new GraphForm(this);
 			graphForm.StartPosition = FormStartPosition.Manual;
-			graphForm.Location = new Point(660, 60);
+			graphForm.Location = new Point(600, 40);
 			// Closing the graph hides it, so that a later plot can show it again.
 			graphForm.FormClosing += delegate(object sender, FormClosingEventArgs e) { e.Cancel = true; graphForm.Hide(); };
 		}
