@@ -25,11 +25,8 @@ namespace RAModel
 	/// </summary>
 	public class RABaseLinkRevolute: RABaseLink
 	{
-		RAJoint joint;
-		
 		public RABaseLinkRevolute(RAJoint _joint)
 		{
-			joint = _joint;
 		}
 		
 		internal override void Draw(int _frame)
@@ -47,11 +44,8 @@ namespace RAModel
 	/// </summary>
 	public class RABaseLinkPrismatic: RABaseLink
 	{
-		RAJoint joint;
-		
 		public RABaseLinkPrismatic(RAJoint _joint)
 		{
-			joint = _joint;
 		}
 		
 		internal override void Draw(int _frame)
