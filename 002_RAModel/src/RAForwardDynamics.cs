@@ -6,7 +6,7 @@ namespace RAModel
 {
 	/// <summary>
 	/// The motion under gravity with no joint torques, from each joint's initial value at rest,
-	/// integrated by Runge-Kutta 4 in the simulation settings' steps.
+	/// integrated by Runge-Kutta 4 in sub-steps of at most 1 ms and stored at the simulation settings' steps.
 	/// </summary>
 	public class RAForwardDynamics: RAAnalysis
 	{
@@ -15,6 +15,9 @@ namespace RAModel
 			List<RAJoint> joints = robotClass.JointList;
 			int steps = robotClass.SimulationSettings.No_Of_Steps;
 			double step = robotClass.SimulationSettings.Time_Span / steps;
+			// Each frame's interval is integrated in equal sub-steps of at most 1 ms.
+			int subSteps = (int)Math.Ceiling(step / 0.001 - 1e-9);
+			double subStep = step / subSteps;
 			RAInverseDynamics iDyn = new RAInverseDynamics();
 			iDyn.RobotClass = robotClass;
 			foreach (RALink iLink in robotClass.LinkList) {
@@ -34,16 +37,21 @@ namespace RAModel
 				if (frame == steps) {
 					break;
 				}
-				// The stages are evaluated in the next frame's slots, which the step then fills.
-				double[] q2 = Step(q, qRate, step / 2), qRate2 = Step(qRate, qRateRate, step / 2);
-				double[] qRateRate2 = GetAccelerations(iDyn, frame + 1, q2, qRate2);
-				double[] q3 = Step(q, qRate2, step / 2), qRate3 = Step(qRate, qRateRate2, step / 2);
-				double[] qRateRate3 = GetAccelerations(iDyn, frame + 1, q3, qRate3);
-				double[] q4 = Step(q, qRate3, step), qRate4 = Step(qRate, qRateRate3, step);
-				double[] qRateRate4 = GetAccelerations(iDyn, frame + 1, q4, qRate4);
-				for (int j = 0; j < joints.Count; j++) {
-					q[j] += step / 6 * (qRate[j] + 2 * qRate2[j] + 2 * qRate3[j] + qRate4[j]);
-					qRate[j] += step / 6 * (qRateRate[j] + 2 * qRateRate2[j] + 2 * qRateRate3[j] + qRateRate4[j]);
+				// The sub-steps are evaluated in the next frame's slots, which its state then fills.
+				for (int sub = 0; sub < subSteps; sub++) {
+					if (sub > 0) {
+						qRateRate = GetAccelerations(iDyn, frame + 1, q, qRate);
+					}
+					double[] q2 = Step(q, qRate, subStep / 2), qRate2 = Step(qRate, qRateRate, subStep / 2);
+					double[] qRateRate2 = GetAccelerations(iDyn, frame + 1, q2, qRate2);
+					double[] q3 = Step(q, qRate2, subStep / 2), qRate3 = Step(qRate, qRateRate2, subStep / 2);
+					double[] qRateRate3 = GetAccelerations(iDyn, frame + 1, q3, qRate3);
+					double[] q4 = Step(q, qRate3, subStep), qRate4 = Step(qRate, qRateRate3, subStep);
+					double[] qRateRate4 = GetAccelerations(iDyn, frame + 1, q4, qRate4);
+					for (int j = 0; j < joints.Count; j++) {
+						q[j] += subStep / 6 * (qRate[j] + 2 * qRate2[j] + 2 * qRate3[j] + qRate4[j]);
+						qRate[j] += subStep / 6 * (qRateRate[j] + 2 * qRateRate2[j] + 2 * qRateRate3[j] + qRateRate4[j]);
+					}
 				}
 			}
 			return true;

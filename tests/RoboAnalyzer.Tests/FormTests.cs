@@ -238,6 +238,28 @@ namespace RoboAnalyzer.Tests
 			Assert.Equal(0, value.PointPairList[0].Y);
 			Assert.Equal(-14.715, acceleration.PointPairList[0].Y, 2);
 			Assert.True(value.PointPairList[10].Y < -0.5);
+			
+			// The 3R's light links with the default settings: finite, and as with 1000 frames.
+			Choose(2, 0);
+			Call(mainForm, "cmdFDyn_Click", null, EventArgs.Empty);
+			RARobotClass robot = RAGlobalClass.ActiveRobot;
+			Assert.Equal(101, robot.TimeList.Count);
+			double[] last = new double[3];
+			for (int j = 0; j < 3; j++) {
+				RAJoint joint = robot.JointList[j];
+				Assert.True(joint.JVList.TrueForAll(IsFinite) && joint.VelocityList.TrueForAll(IsFinite) && joint.AccelerationList.TrueForAll(IsFinite));
+				last[j] = joint.JVList[100];
+			}
+			robot.SimulationSettings.No_Of_Steps = 1000;
+			robot.AnalyzeFDyn();
+			for (int j = 0; j < 3; j++) {
+				Assert.Equal(last[j], robot.JointList[j].JVList[1000], 1e-3);
+			}
+		}
+		
+		static bool IsFinite(double _value)
+		{
+			return !double.IsNaN(_value) && !double.IsInfinity(_value);
 		}
 		
 		[Fact]

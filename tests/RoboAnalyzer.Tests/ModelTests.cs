@@ -178,15 +178,14 @@ namespace RoboAnalyzer.Tests
 		public void ForwardDynamicsOfAFreePendulum()
 		{
 			RARobotClass robot = Preset1R(0);
-			robot.SimulationSettings.No_Of_Steps = 1000;
 			Assert.True(robot.AnalyzeFDyn());
 			RAJoint joint = robot.JointList[0];
-			Assert.Equal(1001, robot.TimeList.Count);
-			Assert.Equal(1001, robot.LinkList[0].SimTransListEndF.Count);
+			Assert.Equal(101, robot.TimeList.Count);
+			Assert.Equal(101, robot.LinkList[0].SimTransListEndF.Count);
 			Assert.Equal(-14.715, joint.AccelerationList[0], 3);
 			// Energy: kinetic about the joint plus m g times the height of the centre of gravity.
 			Func<int, double> energy = k => 0.5 * (0.08333 + 0.25) * Math.Pow(joint.VelocityList[k], 2) + 9.81 * 0.5 * Math.Sin(joint.JVList[k]);
-			Assert.Equal(energy(0), energy(1000), 3);
+			Assert.Equal(energy(0), energy(100), 3);
 			Assert.True(joint.JVList.TrueForAll(q => q < 1e-9 && q > -Math.PI - 1e-6));
 			
 			RARobotClass hanging = Preset1R(-90);
