@@ -202,7 +202,7 @@ namespace RAGeometry
         /// <summary>
         /// Draws the cube shell via OpenGl calls.
         /// </summary>
-        public void Draw()
+        public override void Draw()
         {
             Gl.glPushMatrix();
             Gl.glBegin(Gl.GL_QUADS);
@@ -216,7 +216,7 @@ namespace RAGeometry
             Gl.glVertex3d(lengthMin, -widthMin, height);
             Gl.glVertex3d(lengthMin, -widthMin, 0.0);
             // The front (north)  face of the inner cube
-            Gl.glNormal3d(1, -1, 0);
+            Gl.glNormal3d(0, -1, 0);
             Gl.glVertex3d(lengthMin, widthMin, 0.0);
             Gl.glVertex3d(lengthMin, widthMin, height);
             Gl.glVertex3d(-lengthMin, widthMin, height);
@@ -230,7 +230,7 @@ namespace RAGeometry
             Gl.glVertex3d(-lengthMin, -widthMin, 0.0);
 
             // The back (south) face of the inner cube
-            Gl.glNormal3d(1, 1, 0);
+            Gl.glNormal3d(0, 1, 0);
             Gl.glVertex3d(lengthMin, -widthMin, 0.0);
             Gl.glVertex3d(lengthMin, -widthMin, height);
             Gl.glVertex3d(-lengthMin, -widthMin, height);
@@ -246,7 +246,7 @@ namespace RAGeometry
             Gl.glVertex3d(lengthMax, -widthMax, 0.0);
 
             // The north face of the outer cube
-            Gl.glNormal3d(1, 1, 0);
+            Gl.glNormal3d(0, 1, 0);
             Gl.glVertex3d(lengthMax, widthMax, 0.0);
             Gl.glVertex3d(lengthMax, widthMax, height);
             Gl.glVertex3d(-lengthMax, widthMax, height);
@@ -260,7 +260,7 @@ namespace RAGeometry
             Gl.glVertex3d(-lengthMax, -widthMax, 0.0);
 
             // The south face of the  outer cube
-            Gl.glNormal3d(-1, 1, 0);
+            Gl.glNormal3d(0, -1, 0);
             Gl.glVertex3d(lengthMax, -widthMax, 0.0);
             Gl.glVertex3d(lengthMax, -widthMax, height);
             Gl.glVertex3d(-lengthMax, -widthMax, height);
@@ -345,7 +345,7 @@ namespace RAGeometry
             radius = _radius;
             height = _height;
         }
-        public void Draw()
+        public override void Draw()
         {
             // gluCylinder with a top radius of 0 gives a cone. The base at z = 0 is left open, and
             // the point is at height along +z.
@@ -358,7 +358,7 @@ namespace RAGeometry
                 Glu.gluQuadricTexture(quad, Gl.GL_TRUE);
                 // Flat normals give every facet a single shade, so the small tip shows sharp
                 // edges.
-                Glu.gluQuadricNormals(quad, Gl.GL_FLAT);
+                Glu.gluQuadricNormals(quad, Glu.GLU_FLAT);
                 Glu.gluCylinder(quad, radius, 0.0, height, 16, 16);
             }
             finally
@@ -400,7 +400,7 @@ namespace RAGeometry
             {
                 Glu.gluQuadricDrawStyle(quad, Glu.GLU_FILL);
                 Glu.gluQuadricTexture(quad, Gl.GL_TRUE);
-                Glu.gluQuadricNormals(quad, Gl.GL_SMOOTH);
+                Glu.gluQuadricNormals(quad, Glu.GLU_SMOOTH);
                 // The disk lies in the z = 0 plane of the current matrix, with 64 slices around
                 // and 64 rings from the inner to the outer radius.
                 Glu.gluDisk(quad, innerRadius, outerRadius, 64, 64);
@@ -458,7 +458,7 @@ namespace RAGeometry
                 Gl.glPushMatrix();
                 Glu.gluQuadricDrawStyle(quad, Glu.GLU_FILL);
                 Glu.gluQuadricTexture(quad, Gl.GL_TRUE);
-                Glu.gluQuadricNormals(quad, Gl.GL_SMOOTH);
+                Glu.gluQuadricNormals(quad, Glu.GLU_SMOOTH);
                 // Draw the side of the cylinder
                 Glu.gluCylinder(quad, outerRadius, outerRadius, height, slices, slices);
                 // the bottom
@@ -515,7 +515,7 @@ namespace RAGeometry
                 Gl.glPushMatrix();
                 Glu.gluQuadricDrawStyle(quad, Glu.GLU_FILL);
                 Glu.gluQuadricTexture(quad, Gl.GL_TRUE);
-                Glu.gluQuadricNormals(quad, Gl.GL_SMOOTH);
+                Glu.gluQuadricNormals(quad, Glu.GLU_SMOOTH);
                 // Draw the inside of the cylinder
                 Glu.gluCylinder(quad, innerRadius, innerRadius, height, slices, slices);
                 // Draw the outside side of the cylinder
@@ -610,7 +610,7 @@ namespace RAGeometry
             Gl.glPopMatrix();
         }
 
-        public void Draw()
+        public override void Draw()
 
         {
             Gl.glLineWidth(lineWidth);

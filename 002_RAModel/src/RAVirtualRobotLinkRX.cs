@@ -4,6 +4,7 @@ using System.Text.RegularExpressions;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
+using System.Globalization;
 using RAMaths;
 using RAGeometry;
 using OpenGL = Tao.OpenGl.Gl;
@@ -98,11 +99,12 @@ namespace RAModel
     private bool ReadSTL()
     {
 
+      // The finally block closes the reader, whether the file is read, rejected or fails.
+      StreamReader sr = null;
       try
       {
 
-        // The reader is never closed here.
-        StreamReader sr = new StreamReader(fileName);
+        sr = new StreamReader(fileName);
         string _line;
         _line = sr.ReadLine();
         // An empty file makes ReadLine return null, the Trim throws, and the catch returns false.
@@ -163,6 +165,11 @@ namespace RAModel
         MessageBox.Show("STLReaderError!" + err.ToString());
         return false;
       }
+      finally
+      {
+        if (sr != null)
+          sr.Close();
+      }
     }
 
     // Read a vertex line, and populate the vector.
@@ -174,9 +181,9 @@ namespace RAModel
       string _easyLine = colon.Replace(_line, " ");
       string[] _tempSSS = _easyLine.Split(' ');
       // Token 0 is the word "vertex", so coordinates are tokens 1 to 3.
-      _vertex = new Vector(Convert.ToDouble(_tempSSS[1]) * scale,
-       Convert.ToDouble(_tempSSS[2]) * scale,
-       Convert.ToDouble(_tempSSS[3]) * scale);
+      _vertex = new Vector(Convert.ToDouble(_tempSSS[1], CultureInfo.InvariantCulture) * scale,
+       Convert.ToDouble(_tempSSS[2], CultureInfo.InvariantCulture) * scale,
+       Convert.ToDouble(_tempSSS[3], CultureInfo.InvariantCulture) * scale);
     }
 
     // Read the normal line, and populate the vector.
@@ -190,7 +197,7 @@ namespace RAModel
       // Get rid of the unneccessary spaces.
       _easyLine.Trim();
       string[] _tempSSS = _easyLine.Split(' ');
-      _normal = new Vector(Convert.ToDouble(_tempSSS[2]), Convert.ToDouble(_tempSSS[3]), Convert.ToDouble(_tempSSS[4]));
+      _normal = new Vector(Convert.ToDouble(_tempSSS[2], CultureInfo.InvariantCulture), Convert.ToDouble(_tempSSS[3], CultureInfo.InvariantCulture), Convert.ToDouble(_tempSSS[4], CultureInfo.InvariantCulture));
     }
 
 

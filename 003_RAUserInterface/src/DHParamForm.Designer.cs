@@ -287,6 +287,7 @@ namespace RAUserInterface
             this.dGView.RowHeadersVisible = false;
             this.dGView.Size = new System.Drawing.Size(700, 175);
             this.dGView.Name = "dGView";
+            this.dGView.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dGView_CellBeginEdit);
             this.dGView.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dGView_CellEndEdit);
             // 
             // GridJointNo

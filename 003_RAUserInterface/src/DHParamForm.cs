@@ -282,6 +282,14 @@ namespace RAUserInterface
             return joint2;
         }
 
+        // The edited cell's value before the edit, put back when the new text is not a number.
+        private object valueBeforeEdit;
+
+        private void dGView_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            valueBeforeEdit = dGView[e.ColumnIndex, e.RowIndex].Value;
+        }
+
         /// <summary>
         /// Updates DH Parameter values on editing the grid view cells
         /// </summary>
@@ -297,6 +305,15 @@ namespace RAUserInterface
             // Get joint corresponding to row index
             RAJoint joint = robotClass.JointList[jntIndx];
             DataGridViewRow row = dGView.Rows[jntIndx];
+            // Text that is not a number is rejected: the cell gets back its value from before the
+            // edit and the joint keeps its own. An emptied cell still reads as 0.
+            string text = (string)row.Cells[cIndx].Value;
+            double value;
+            if (text != null && !double.TryParse(text, out value))
+            {
+                row.Cells[cIndx].Value = valueBeforeEdit;
+                return;
+            }
             // Update DH and joint parameters based on cell edited
             switch (cIndx)
             {
@@ -398,10 +415,10 @@ namespace RAUserInterface
             // Clean previously entered values.
             ClearControlsData();
             RARobotClass robotClass = new RARobotClass();
-            // Only the two initial slider positions come from the caller; the other values are
-            // fixed.
+            // The second link length and the two initial slider positions come from the caller;
+            // the other values are fixed.
             RAPrismaticJoint joint1 = CreatePrismaticJoint(90, 0, 90, _b1, 300);
-            RAPrismaticJoint joint2 = CreatePrismaticJoint(-90, 100, 0, _b2, 300);
+            RAPrismaticJoint joint2 = CreatePrismaticJoint(-90, _a2, 0, _b2, 300);
             joint1.Index = 0; joint2.Index = 1;
             RALinkPP link1 = new RALinkPP(joint1, joint2, Color.BlueViolet);
             RALinkPE link2 = new RALinkPE(joint2, Color.DarkOrange);

@@ -8,6 +8,7 @@ using WeifenLuo.WinFormsUI.Docking;
 using ZedGraph;
 using RAModel;
 using System.IO;
+using System.Globalization;
 
 
 namespace RAUserInterface
@@ -115,7 +116,10 @@ namespace RAUserInterface
                 }
                 catch (Exception ex)
                 {
-                    
+                    // The file is closed on a failure too, and the user is told why.
+                    if (m_CSVwriter != null)
+                        m_CSVwriter.Close();
+                    MessageBox.Show(ex.Message, " RoboAnalyzer FKin ", MessageBoxButtons.OK);
                 }
             }
             else
@@ -149,13 +153,13 @@ namespace RAUserInterface
             for (int i = 0; i < curveLength; i++)
             {
                 // Save the frame number and the corresponding time
-                m_CSVwriter.Write((i + 1).ToString() + "," + timeSteps[i] + ",");
+                m_CSVwriter.Write((i + 1).ToString() + "," + timeSteps[i].ToString(CultureInfo.InvariantCulture) + ",");
                 // for all the variables plotted in graph
                 foreach (KeyValuePair<RAGraphPlot, CurveItem> item in plotCurveDictionary)
                 {
                         // Only Y is written. The time column comes from the robot time list, not
                         // from the curve's X values.
-                        m_CSVwriter.Write(item.Key.PointPairList[i].Y + ",");
+                        m_CSVwriter.Write(item.Key.PointPairList[i].Y.ToString(CultureInfo.InvariantCulture) + ",");
                 }
 
                 // Append new line

@@ -845,9 +845,9 @@ namespace RAUserInterface
 
                 double epsilon = .00001;
                 // Operations to set extremely small numbers to zero
-                if (calpha1 <= epsilon) calpha1 = 0;
-                if (calpha2 <= epsilon) calpha2 = 0;
-                if (salpha1 <= epsilon) salpha1 = 0;
+                if (Math.Abs(calpha1) <= epsilon) calpha1 = 0;
+                if (Math.Abs(calpha2) <= epsilon) calpha2 = 0;
+                if (Math.Abs(salpha1) <= epsilon) salpha1 = 0;
 
                 double r13, r23, r33;
 
@@ -1049,7 +1049,7 @@ namespace RAUserInterface
                 {
                     // Unsolvable input: all six angles are NaN and nothing is added to
                     // solutionsList. The dropdowns and OK button stay disabled from
-                    // ClearSolutionsGenWrist.
+                    // ClearSolutionsGenWrist, and the error label says there is no solution.
                     theta1 = double.NaN;
                     double theta5 = double.NaN, theta6 = double.NaN;
 
@@ -1079,6 +1079,7 @@ namespace RAUserInterface
                     solution2.IsValid = false;
                     cmdWristSoln1.Enabled = false;
                     cmdWristSoln2.Enabled = false;
+                    lblGenWristError.Visible = true;
                 }
             }
             catch
@@ -1155,8 +1156,8 @@ namespace RAUserInterface
 
         /// <summary>
         /// Fills the DH form from one solution. _selectedSolution is a position in solutionsList,
-        /// not IKinSolution.Index. Angles are rounded to 4 places, link lengths are fixed at 60 and
-        /// offsets at 0.
+        /// not IKinSolution.Index. Angles are rounded to 4 places, link lengths are fixed at 60, and
+        /// offsets and final values at 0.
         /// </summary>
         private void UpdateInitialSolutionForFKin(int _selectedSolution)
         {
@@ -1196,13 +1197,13 @@ namespace RAUserInterface
             cList.Add(0);
 
             // Populate the 3R values on the main User Interface
-            dhParamForm.Populate3RArticulated(bList, cList, alphaList, thetaList, aList);
+            dhParamForm.Populate3RArticulated(bList, aList, alphaList, thetaList, cList);
         }
 
         private void cmdWristSoln2_Click(object sender, EventArgs e)
         {
-            // Index of the selected solution
-            int selectedSolution = 1;
+            // Solution 2 is enabled only when valid, and then it is the last in solutionsList.
+            int selectedSolution = solutionsList.Count - 1;
 
             // Call the function to populate the Initial Solutions
             UpdateInitialSolutionForFKin(selectedSolution);

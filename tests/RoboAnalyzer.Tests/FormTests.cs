@@ -1,8 +1,13 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.Reflection;
+using System.Runtime.InteropServices;
+using Thread = System.Threading.Thread;
 using System.Windows.Forms;
+using RAGeometry;
 using RAModel;
+using Tao.OpenGl;
 using RAUserInterface;
 using Xunit;
 
@@ -79,6 +84,10 @@ namespace RoboAnalyzer.Tests
 					Assert.Equal("Link" + (dof + 1), RobotNode.Nodes[dof].Text);
 				}
 			}
+			
+			// The 2P arm built from values: its second link takes the given length.
+			DHForm.Populate2P(150, 20, 30);
+			Assert.Equal(150, RAGlobalClass.ActiveRobot.JointList[1].JointLength);
 		}
 		
 		[Fact]
@@ -94,6 +103,13 @@ namespace RoboAnalyzer.Tests
 			grid.Rows[0].Cells["GridTwistAngle"].Value = "90";
 			Call(DHForm, "dGView_CellEndEdit", grid, new DataGridViewCellEventArgs(5, 0));
 			Assert.Equal(1, robot.LinkList[1].TransEndF[2, 1], 9);
+			
+			// Text that is not a number is refused, and the cell shows the length again.
+			Call(DHForm, "dGView_CellBeginEdit", grid, new DataGridViewCellCancelEventArgs(4, 1));
+			grid.Rows[1].Cells["GridLinkLength"].Value = "abc";
+			Call(DHForm, "dGView_CellEndEdit", grid, new DataGridViewCellEventArgs(4, 1));
+			Assert.Equal("300", grid.Rows[1].Cells["GridLinkLength"].Value);
+			Assert.Equal(300, robot.JointList[1].JointLength);
 		}
 		
 		[Fact]
@@ -190,6 +206,49 @@ namespace RoboAnalyzer.Tests
 				string[] labels = Labels("lblEEConfig");
 				Assert.Equal(tips[arm], new[] {labels[3], labels[7], labels[11]});
 			}
+			
+			// Under a culture with a decimal comma, the KUKA facet's 0.04 m still reads as 40 mm.
+			CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+			try {
+				Choose(5, 0);
+			} finally {
+				Thread.CurrentThread.CurrentCulture = culture;
+			}
+			var triangles = Get<System.Collections.Generic.List<RAMaths.Triangle>>(RAGlobalClass.ActiveRobot.LinkList[0], "trianglesList");
+			Assert.Equal(40, triangles[0].VectorB.X, 9);
+		}
+		
+		// The number of values that GL's feedback mode records for what _draw draws.
+		static int FeedbackValues(Action _draw)
+		{
+			IntPtr buffer = Marshal.AllocHGlobal(4 * 200000);
+			try {
+				Gl.glFeedbackBuffer(200000, Gl.GL_3D, buffer);
+				Gl.glRenderMode(Gl.GL_FEEDBACK);
+				Gl.glMatrixMode(Gl.GL_PROJECTION);
+				Gl.glLoadIdentity();
+				Gl.glMatrixMode(Gl.GL_MODELVIEW);
+				Gl.glLoadIdentity();
+				_draw();
+				return Gl.glRenderMode(Gl.GL_RENDER);
+			} finally {
+				Marshal.FreeHGlobal(buffer);
+			}
+		}
+		
+		[Fact]
+		public void ShapesDrawAlikeThroughTheirBaseType()
+		{
+			RACubeShell shell = new RACubeShell(0.2, 0.4, 0.2, 0.4, 0.5);
+			RAConeForMarker cone = new RAConeForMarker(0.2f, 0.5f);
+			RAAxes axes = new RAAxes(0.5f, 0.1f);
+			RAGeometry.RAGeometry[] shapes = {shell, cone, axes};
+			int[] own = {FeedbackValues(shell.Draw), FeedbackValues(cone.Draw), FeedbackValues(axes.Draw)};
+			for (int i = 0; i < shapes.Length; i++) {
+				Assert.True(own[i] > 0);
+				Assert.Equal(own[i], FeedbackValues(shapes[i].Draw));
+			}
 		}
 			TreeNode ResultNode(int _joint, int _result)
 		{
@@ -284,14 +343,21 @@ namespace RoboAnalyzer.Tests
 			
 			ResultNode(0, 0).Checked = false;
 			Assert.Single(curves);
+			// Numbers keep a decimal point under a culture with a decimal comma.
 			string file = System.IO.Path.GetTempFileName();
 			graph.GetType().GetField("m_CSVwriter", Members).SetValue(graph, new System.IO.StreamWriter(file));
-			Call(graph, "WriteCSVToStream");
+			CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+			try {
+				Call(graph, "WriteCSVToStream");
+			} finally {
+				Thread.CurrentThread.CurrentCulture = culture;
+			}
 			Get<System.IO.StreamWriter>(graph, "m_CSVwriter").Close();
 			string[] rows = System.IO.File.ReadAllText(file).TrimEnd('\n').Split('\n');
 			Assert.Equal("frame, time,Joint2 Velocity (rad/s),", rows[0]);
 			Assert.Equal(102, rows.Length);
-			Assert.Equal("2,0.1," + plot.PointPairList[1].Y + ",", rows[2]);
+			Assert.Equal("2,0.1," + plot.PointPairList[1].Y.ToString(CultureInfo.InvariantCulture) + ",", rows[2]);
 			
 			// Choosing another robot clears the results and the graph.
 			Choose(0, 0);
@@ -310,14 +376,20 @@ namespace RoboAnalyzer.Tests
 			Assert.Equal("326.633", Get<TextBox>(wrist, "txtGenWristSoln1Theta1").Text);
 			Assert.Equal("-213.367", Get<TextBox>(wrist, "txtGenWristSoln2Theta1").Text);
 			
-			// Show builds the wrist at solution 2; its end-effector rotation is the input matrix.
+			// Show builds the wrist at solution 2, with links of 60 and final values of 0; its
+			// end-effector rotation is the input matrix.
 			Call(wrist, "cmdWristSoln2_Click", null, EventArgs.Empty);
 			Assert.Equal(3, RAGlobalClass.ActiveRobot.DOF);
-			Call(DHForm, "cmdEEConfigUpdate_Click", null, EventArgs.Empty);
+			Assert.Equal(60, RAGlobalClass.ActiveRobot.JointList[0].JointLength);
+			Assert.Equal(0, RAGlobalClass.ActiveRobot.JointList[0].JVFinal);
 			string[] input = {"11", "12", "13", "21", "22", "23", "31", "32", "33"};
-			string[] labels = Labels("lblEEConfig");
-			for (int i = 0; i < 9; i++)
-				Assert.InRange(double.Parse(labels[i / 3 * 4 + i % 3]) - double.Parse(Get<TextBox>(wrist, "txtGenWrist" + input[i]).Text), -1e-3, 1e-3);
+			Action endEffectorIsTheInput = () => {
+				Call(DHForm, "cmdEEConfigUpdate_Click", null, EventArgs.Empty);
+				string[] labels = Labels("lblEEConfig");
+				for (int i = 0; i < 9; i++)
+					Assert.InRange(double.Parse(labels[i / 3 * 4 + i % 3]) - double.Parse(Get<TextBox>(wrist, "txtGenWrist" + input[i]).Text), -1e-3, 1e-3);
+			};
+			endEffectorIsTheInput();
 			
 			Call(wrist, "cmdOK_Click", null, EventArgs.Empty);
 			RAJoint joint1 = RAGlobalClass.ActiveRobot.JointList[0];
@@ -325,13 +397,29 @@ namespace RoboAnalyzer.Tests
 			Assert.Equal(-213.367, joint1.JVFinal, 2);
 			
 			// A matrix made from 30, 45 and 60 degrees gives those angles back.
-			double[,] made = {{-0.1268, -0.7803, -0.6124}, {0.9268, 0.1268, -0.3536}, {0.3536, -0.6124, 0.7071}};
-			for (int i = 0; i < 9; i++)
-				Get<TextBox>(wrist, "txtGenWrist" + input[i]).Text = made[i / 3, i % 3].ToString();
+			Action<double[,]> enter = _matrix => {
+				for (int i = 0; i < 9; i++)
+					Get<TextBox>(wrist, "txtGenWrist" + input[i]).Text = _matrix[i / 3, i % 3].ToString();
+			};
+			enter(new double[,] {{-0.1268, -0.7803, -0.6124}, {0.9268, 0.1268, -0.3536}, {0.3536, -0.6124, 0.7071}});
 			Call(wrist, "cmdGenWrist_Click", null, EventArgs.Empty);
 			Assert.Equal(new[] {"30", "45", "60"}, new[] {Math.Round(double.Parse(Get<TextBox>(wrist, "txtGenWristSoln1Theta1").Text)).ToString(),
 				Math.Round(double.Parse(Get<TextBox>(wrist, "txtGenWristSoln1Theta2").Text)).ToString(),
 				Math.Round(double.Parse(Get<TextBox>(wrist, "txtGenWristSoln1Theta3").Text)).ToString()});
+			
+			// A first twist of -90 degrees, whose sine is negative, also turns the wrist to the input.
+			Get<TextBox>(wrist, "txtGenWristJTwist1").Text = "-90";
+			Call(wrist, "cmdGenWrist_Click", null, EventArgs.Empty);
+			Call(wrist, "cmdWristSoln1_Click", null, EventArgs.Empty);
+			endEffectorIsTheInput();
+			
+			// Only solution 2 exists for this matrix, and its Show button builds it.
+			Get<TextBox>(wrist, "txtGenWristJTwist1").Text = "90";
+			enter(new double[,] {{0, 0, -1}, {0, 1, 0}, {1, 0, 0}});
+			Call(wrist, "cmdGenWrist_Click", null, EventArgs.Empty);
+			Assert.False(Get<Button>(wrist, "cmdWristSoln1").Enabled);
+			Call(wrist, "cmdWristSoln2_Click", null, EventArgs.Empty);
+			endEffectorIsTheInput();
 			
 			Get<TextBox>(wrist, "txtGenWrist11").Text = "a";
 			Call(wrist, "cmdGenWrist_Click", null, EventArgs.Empty);
