@@ -56,7 +56,7 @@ namespace RAMaths
 		/// <summary>
 		/// Copies a 4x4 matrix into _array in OpenGL's column-major order, ready for glMultMatrixf.
 		/// </summary>
-		public void get_Renamed(float[] _array)
+		public void GetColumnMajor(float[] _array)
 		{
 			for (int j = 0; j < 4; j++) {
 				for (int i = 0; i < 4; i++) {

@@ -155,7 +155,7 @@ namespace RAModel
 			previousJoint.GetDHParams(_frame, out b, out theta, out a, out alpha);
 			float[] originF = new float[16];
 			lock (matrixLock)
-			{ (_frame == 0 ? transformation : simTransListOriginF[_frame]).get_Renamed(originF); }
+			{ (_frame == 0 ? transformation : simTransListOriginF[_frame]).GetColumnMajor(originF); }
 			
 			OpenGL.glPushMatrix();
 			OpenGL.glMultMatrixf(originF);

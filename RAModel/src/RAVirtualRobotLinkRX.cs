@@ -212,7 +212,7 @@ namespace RAModel
         float[] _tempEndTransF = new float[16];
         // The matrix is copied under the lock because another thread may update it.
         lock (matrixLock)
-        { transEndF.get_Renamed(_tempEndTransF); }
+        { transEndF.GetColumnMajor(_tempEndTransF); }
         OpenGL.glMultMatrixf(_tempEndTransF);
         // Draw the callList
         OpenGL.glCallList(callListID);
@@ -230,7 +230,7 @@ namespace RAModel
           {
             // If the frame is missing, the array stays zero and the mesh is drawn with an all-zero
             // matrix.
-            simTransListEndF[_frame].get_Renamed(_tempEndTransSim);
+            simTransListEndF[_frame].GetColumnMajor(_tempEndTransSim);
           }
           catch (Exception)
           {

@@ -135,7 +135,7 @@ namespace RAUserInterface
 				return;
 			}
 			float[] endF = new float[16];
-			(_robot.CurrentFrame == 0 ? marked.TransEndF : marked.SimTransListEndF[_robot.CurrentFrame]).get_Renamed(endF);
+			(_robot.CurrentFrame == 0 ? marked.TransEndF : marked.SimTransListEndF[_robot.CurrentFrame]).GetColumnMajor(endF);
 			Gl.glPushMatrix();
 			Gl.glMultMatrixf(endF);
 			RAAxes.Draw((float)(reach / 5), 3);
