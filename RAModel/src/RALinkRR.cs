@@ -106,10 +106,10 @@ public class RALinkRR : RALink
     internal override void PopulateTwistAndTwistRate( int _frame )
       {
         // Get the parent link from the list.
-        RALink _parentLink = (RALink)parentRobot.LinkList[index - 1];
+        RALink _parentLink = parentRobot.LinkList[index - 1];
         // Needs index >= 1 and the parent's values already computed for the same frame, so links
         // must be processed in order from the base.
-        RAJoint _joint = (RAJoint)parentRobot.JointList[index - 1];
+        RAJoint _joint = parentRobot.JointList[index - 1];
 
         Vector _twistTop = _parentLink.TwistTop;
         Vector _twistBottom = _parentLink.TwistBottom;
@@ -131,10 +131,10 @@ public class RALinkRR : RALink
         // Parent angular velocity rotated into this frame plus the joint rate about the local z
         // axis.
         twistTop = RAGlobalClass.QTransposeVector(_cTheta, _sTheta, _cAlpha, _sAlpha, _twistTop) + new Vector(0, 0, _velocity);
-        Vector _temp2 = Vector.Cross(_twistTop, _rji);
+        Vector _wxr = Vector.Cross(_twistTop, _rji);
         // Centripetal term, used in the bottom twist rate below.
-        Vector _qhui = Vector.Cross(_twistTop, _temp2);
-        Vector _tempSum = _twistBottom + _temp2;
+        Vector _centripetal = Vector.Cross(_twistTop, _wxr);
+        Vector _tempSum = _twistBottom + _wxr;
         twistBottom = RAGlobalClass.QTransposeVector(_cTheta, _sTheta, _cAlpha, _sAlpha, _tempSum);
 
         // Twist rate top and bottom.
@@ -145,7 +145,7 @@ public class RALinkRR : RALink
         twistRateTop.Y = _temp3.Y + _b1.Y * _velocity;
         twistRateTop.Z = _temp3.Z + _b1.Z * _velocity + _acceleration;
         Vector _temp4 = Vector.Cross(_twistRateTop, _rji);
-        Vector _temp5 = _twistRateBottom + _temp4 + _qhui;
+        Vector _temp5 = _twistRateBottom + _temp4 + _centripetal;
         twistRateBottom = RAGlobalClass.QTransposeVector(_cTheta, _sTheta, _cAlpha, _sAlpha, _temp5);
       }
 

@@ -177,13 +177,13 @@ namespace RAModel
     {
       // Get rid of the unnecessary spaces
       _line = _line.Trim();
-      Regex colon = new Regex(@"\s+");
-      string _easyLine = colon.Replace(_line, " ");
-      string[] _tempSSS = _easyLine.Split(' ');
+      Regex whitespace = new Regex(@"\s+");
+      string _easyLine = whitespace.Replace(_line, " ");
+      string[] _tokens = _easyLine.Split(' ');
       // Token 0 is the word "vertex", so coordinates are tokens 1 to 3.
-      _vertex = new Vector(Convert.ToDouble(_tempSSS[1], CultureInfo.InvariantCulture) * scale,
-       Convert.ToDouble(_tempSSS[2], CultureInfo.InvariantCulture) * scale,
-       Convert.ToDouble(_tempSSS[3], CultureInfo.InvariantCulture) * scale);
+      _vertex = new Vector(Convert.ToDouble(_tokens[1], CultureInfo.InvariantCulture) * scale,
+       Convert.ToDouble(_tokens[2], CultureInfo.InvariantCulture) * scale,
+       Convert.ToDouble(_tokens[3], CultureInfo.InvariantCulture) * scale);
     }
 
     // Read the normal line, and populate the vector.
@@ -191,13 +191,13 @@ namespace RAModel
     {
       // Whitespace runs collapse to one space; "facet normal nx ny nz" gives the normal in tokens
       // 2 to 4.
-      Regex colon = new Regex(@"\s+");
-      string _easyLine = colon.Replace(_line, " ");
+      Regex whitespace = new Regex(@"\s+");
+      string _easyLine = whitespace.Replace(_line, " ");
 
       // Get rid of the unneccessary spaces.
       _easyLine.Trim();
-      string[] _tempSSS = _easyLine.Split(' ');
-      _normal = new Vector(Convert.ToDouble(_tempSSS[2], CultureInfo.InvariantCulture), Convert.ToDouble(_tempSSS[3], CultureInfo.InvariantCulture), Convert.ToDouble(_tempSSS[4], CultureInfo.InvariantCulture));
+      string[] _tokens = _easyLine.Split(' ');
+      _normal = new Vector(Convert.ToDouble(_tokens[2], CultureInfo.InvariantCulture), Convert.ToDouble(_tokens[3], CultureInfo.InvariantCulture), Convert.ToDouble(_tokens[4], CultureInfo.InvariantCulture));
     }
 
 
