@@ -699,32 +699,25 @@ namespace RAUserInterface
         /// <param name="e"></param>
         private void trackBarDHVisualizeSpeed_Scroll(object sender, System.EventArgs e)
         {
-            int max = trackBarDHVisualizeSpeed.Value;
-            int interval;
             // Halving the interval doubles the animation speed. For example, at 1.0X (100 ms) a
             // 200-step "All" run of one joint takes about 20 seconds, and at 8.0X (10 ms) it takes
             // about 2 seconds. Trackbar values outside 0..4 leave the interval unchanged.
-            switch (max)
+            switch (trackBarDHVisualizeSpeed.Value)
             {
                 case 0: //0.5X
-                    interval = 200;
-                    dhVisualizeTimer.Interval = interval;
+                    dhVisualizeTimer.Interval = 200;
                     break;
                 case 1: //1.0X
-                    interval = 100;
-                    dhVisualizeTimer.Interval = interval;
+                    dhVisualizeTimer.Interval = 100;
                     break;
                 case 2: //2.0X
-                    interval = 50;
-                    dhVisualizeTimer.Interval = interval;
+                    dhVisualizeTimer.Interval = 50;
                     break;
                 case 3: //4.0X
-                    interval = 25;
-                    dhVisualizeTimer.Interval = interval;
+                    dhVisualizeTimer.Interval = 25;
                     break;
                 case 4: //8.0X
-                    interval = 10;
-                    dhVisualizeTimer.Interval = interval;
+                    dhVisualizeTimer.Interval = 10;
                     break;
             }
         }

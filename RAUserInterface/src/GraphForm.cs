@@ -89,10 +89,9 @@ namespace RAUserInterface
             menuItem.Click += new EventHandler(ShowSaveAsForExportCSV);
 
             // Add the menu items to their respective menuStrips
-            int i = 2;
             // Index 2 places the export item after the first two entries of ZedGraph's built-in
             // menu. Insert throws if the strip holds fewer than two items.
-            menuStrip.Items.Insert(i, menuItem);
+            menuStrip.Items.Insert(2, menuItem);
         }
 
         protected void ShowSaveAsForExportCSV(object sender, EventArgs e)
