@@ -816,12 +816,11 @@ namespace RAUserInterface
                 double alpha1 = System.Convert.ToDouble(txtGenWristJTwist1.Text);
                 double alpha2 = System.Convert.ToDouble(txtGenWristJTwist2.Text);
                 double alpha3 = System.Convert.ToDouble(txtGenWristJTwist3.Text);
-                // π/180 and 180/π, for converting degrees to radians and back.
-                double radian = 0.017453292519943295, degree = 57.29577951308232;
-                double a1red, a2red, a3red;
-                a1red = alpha1 * radian;
-                a2red = alpha2 * radian;
-                a3red = alpha3 * radian;
+                double radian = Math.PI / 180, degree = 180 / Math.PI;
+                double a1rad, a2rad, a3rad;
+                a1rad = alpha1 * radian;
+                a2rad = alpha2 * radian;
+                a3rad = alpha3 * radian;
                 double[,] TmatUser = new double[3, 3];
 
                 TmatUser[0, 0] = System.Convert.ToDouble(txtGenWrist11.Text);
@@ -836,12 +835,12 @@ namespace RAUserInterface
 
                 double calpha1, calpha2, calpha3, salpha1, salpha2, salpha3;
 
-                calpha1 = System.Math.Cos(a1red);
-                calpha2 = System.Math.Cos(a2red);
-                calpha3 = System.Math.Cos(a3red);
-                salpha1 = System.Math.Sin(a1red);
-                salpha2 = System.Math.Sin(a2red);
-                salpha3 = System.Math.Sin(a3red);
+                calpha1 = System.Math.Cos(a1rad);
+                calpha2 = System.Math.Cos(a2rad);
+                calpha3 = System.Math.Cos(a3rad);
+                salpha1 = System.Math.Sin(a1rad);
+                salpha2 = System.Math.Sin(a2rad);
+                salpha3 = System.Math.Sin(a3rad);
 
                 double epsilon = .00001;
                 // Operations to set extremely small numbers to zero
@@ -856,12 +855,12 @@ namespace RAUserInterface
                 r33 = TmatUser[2, 2];
 
                 double Sigma;
-                double sqRoot;
+                double discriminant;
                 // Discriminant of the half-angle equation for joint 1. When it is negative,
                 // Math.Sqrt returns NaN, so t1, t2 and both joint-1 angles become NaN and neither
                 // solution is kept. With the defaults (r13 = -0.6408, r23 = 0.422, salpha1 = 1,
                 // calpha1 = calpha2 = 0) it is about 0.5887, with a root of about 0.7673.
-                sqRoot = (r13 * r13 + r23 * r23) * (salpha1 * salpha1) - ((calpha2 - r33 * calpha1) *
+                discriminant = (r13 * r13 + r23 * r23) * (salpha1 * salpha1) - ((calpha2 - r33 * calpha1) *
                     (calpha2 - r33 * calpha1));
 
                 double results;
@@ -875,8 +874,8 @@ namespace RAUserInterface
                     Sigma = calpha2 - (r33 * calpha1) - (r23 * salpha1);
 
                     double t1, t2;
-                    t1 = (r13 * salpha1) + (Math.Sqrt(sqRoot));
-                    t2 = (r13 * salpha1) - (Math.Sqrt(sqRoot));
+                    t1 = (r13 * salpha1) + (Math.Sqrt(discriminant));
+                    t2 = (r13 * salpha1) - (Math.Sqrt(discriminant));
 
                     // Math.Atan2(0, 0) returns 0, so when Sigma is exactly zero, a root whose t is
                     // also zero is set to NaN. Without this it would be reported as a 0 angle.
@@ -941,7 +940,6 @@ namespace RAUserInterface
 
                         //theta4 section
                         int i = 0;
-                        i = 0;
                         // i selects solution 1 or 2, and slot i of every array describes that same
                         // solution.
                         while (i <= 1)
