@@ -20,9 +20,7 @@ namespace RAUserInterface
             RARobotClass robot = new RARobotClass();
 
             RARevoluteJoint joint0 = this.CreateRevoluteJoint(774.21, 0, -90, 0, 60);
-            // (-180 + 360) evaluates to 180 and (0 + 506.628) to 506.628, so this joint gets the
-            // same arguments as if those plain values were written.
-            RARevoluteJoint joint1 = this.CreateRevoluteJoint((101.592), (0 + 506.628), (-180 + 360), 0, 60);
+            RARevoluteJoint joint1 = this.CreateRevoluteJoint(101.592, 506.628, 180, 0, 60);
             RARevoluteJoint joint2 = this.CreateRevoluteJoint(-38.1, 20, -90, 0, -60);
             RARevoluteJoint joint3 = this.CreateRevoluteJoint(267.969, 0, 90, 0, 60);
             RARevoluteJoint joint4 = this.CreateRevoluteJoint(0, 0, -90, 0, 60);
@@ -184,7 +182,7 @@ namespace RAUserInterface
             RARobotClass robot = new RARobotClass();
 
             RARevoluteJoint joint0 = this.CreateRevoluteJoint(400, 180, 90, 0, 60);
-            RARevoluteJoint joint1 = this.CreateRevoluteJoint((135), (600), (180), 0, 60);
+            RARevoluteJoint joint1 = this.CreateRevoluteJoint(135, 600, 180, 0, 60);
             RARevoluteJoint joint2 = this.CreateRevoluteJoint(135, 120, -90, 0, 60);
             RARevoluteJoint joint3 = this.CreateRevoluteJoint(620, 0, 90, 0, 60);
             RARevoluteJoint joint4 = this.CreateRevoluteJoint(0, 0, -90, 0, 60);
