@@ -244,12 +244,12 @@ namespace RAUserInterface
             row.Cells["GridInitialValue"].Value = _initialValue.ToString();
             row.Cells["GridFinalValue"].Value = _finalValue.ToString();
 
-            RARevoluteJoint joint1 = new RARevoluteJoint(_jointOffset, _linkLength,
+            RARevoluteJoint joint = new RARevoluteJoint(_jointOffset, _linkLength,
                 _twistAngle, _initialValue, _finalValue);
             // Combo items are added in row order, so combo index i refers to joint i.
             cmbDHVisualizeJoint.Items.Add("Joint" + (indx + 1).ToString());
             cmbLinkConfig.Items.Add("Link" + (indx + 1).ToString());
-            return joint1;
+            return joint;
         }
 
         /// <summary>
@@ -275,11 +275,11 @@ namespace RAUserInterface
             row.Cells["GridInitialValue"].Value = _initialValue.ToString();
             row.Cells["GridFinalValue"].Value = _finalValue.ToString();
             
-            RAPrismaticJoint joint2 = new RAPrismaticJoint(_jointAngle,
+            RAPrismaticJoint joint = new RAPrismaticJoint(_jointAngle,
                 _linkLength, _twistAngle, _initialValue, _finalValue);
             cmbDHVisualizeJoint.Items.Add("Joint" + (indx + 1).ToString());
             cmbLinkConfig.Items.Add("Link" + (indx + 1).ToString());
-            return joint2;
+            return joint;
         }
 
         // The edited cell's value before the edit, put back when the new text is not a number.

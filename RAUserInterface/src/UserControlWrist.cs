@@ -1189,13 +1189,13 @@ namespace RAUserInterface
             bList.Add(0);
             bList.Add(0);
 
-            List<double> cList = new List<double>();
-            cList.Add(0);
-            cList.Add(0);
-            cList.Add(0);
+            List<double> finalThetaList = new List<double>();
+            finalThetaList.Add(0);
+            finalThetaList.Add(0);
+            finalThetaList.Add(0);
 
             // Populate the 3R values on the main User Interface
-            dhParamForm.Populate3RArticulated(bList, aList, alphaList, thetaList, cList);
+            dhParamForm.Populate3RArticulated(bList, aList, alphaList, thetaList, finalThetaList);
         }
 
         private void cmdWristSoln2_Click(object sender, EventArgs e)
@@ -1265,16 +1265,16 @@ namespace RAUserInterface
                 double th_finalValue3 = Math.Round(solutionsList[finalIndex].JointValueList[2], 4);
 
                 //Initializing initial joint angles for animation
-                List<double> th_initFinal = new List<double>();
-                th_initFinal.Add(th_initValue1);
-                th_initFinal.Add(th_initValue2);
-                th_initFinal.Add(th_initValue3);
+                List<double> th_initList = new List<double>();
+                th_initList.Add(th_initValue1);
+                th_initList.Add(th_initValue2);
+                th_initList.Add(th_initValue3);
 
                 // Final joint angles for animation
-                List<double> th_finalFinal = new List<double>();
-                th_finalFinal.Add(th_finalValue1);
-                th_finalFinal.Add(th_finalValue2);
-                th_finalFinal.Add(th_finalValue3);
+                List<double> th_finalList = new List<double>();
+                th_finalList.Add(th_finalValue1);
+                th_finalList.Add(th_finalValue2);
+                th_finalList.Add(th_finalValue3);
 
                 //Joint offset
                 List<double> jointOffsetList = new List<double>();
@@ -1287,7 +1287,7 @@ namespace RAUserInterface
                 tempXOffsetList.Add(0);
                 tempXOffsetList.Add(0);
                 // Populate the 3R values on the main User Interface
-                dhParamForm.Populate3RArticulated(jointOffsetList, tempXOffsetList, alphaList, th_initFinal, th_finalFinal);
+                dhParamForm.Populate3RArticulated(jointOffsetList, tempXOffsetList, alphaList, th_initList, th_finalList);
             }
             catch (Exception ex)
             {
