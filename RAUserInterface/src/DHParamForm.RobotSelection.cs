@@ -76,7 +76,6 @@ namespace RAUserInterface
             link5.ParentRobot = kukaKR5;
             link6.ParentRobot = kukaKR5;
 
-            //***************** Test ****************
             link1.LinkMassProperty.Mass = 26.98; link1.LinkMassProperty.Ixx = 0.322;
             // Each link's mass, inertia tensor terms and centre-of-gravity offset are set by hand
             // here. Ixy, Iyz and Izx are the off-diagonal terms and may be negative.
@@ -113,7 +112,6 @@ namespace RAUserInterface
             link6.LinkMassProperty.Ixy = 0; link6.LinkMassProperty.Iyz = 0;
             link6.LinkMassProperty.Izx = 0; link6.LinkCGProperty.Rx = 0;
             link6.LinkCGProperty.Ry = 0; link6.LinkCGProperty.Rz = -0.111;
-            //*****************************************
 
             // set gravity property
             kukaKR5.GravityProperty.Gx = 0;
@@ -343,7 +341,6 @@ namespace RAUserInterface
             link3.ParentRobot = fourR;
             link4.ParentRobot = fourR;
 
-            //***************** Test ****************
             link1.LinkMassProperty.Mass = 26.98; link1.LinkMassProperty.Ixx = 0.322;
             // These mass and centre-of-gravity values are the same as those of the KUKA KR5
             // sample's first four links.
@@ -368,7 +365,6 @@ namespace RAUserInterface
             link4.LinkMassProperty.Ixy = 0.002; link4.LinkMassProperty.Iyz = 0;
             link4.LinkMassProperty.Izx = 0; link4.LinkCGProperty.Rx = 0;
             link4.LinkCGProperty.Ry = 0.109; link4.LinkCGProperty.Rz = -0.008;
-            //*****************************************
 
             // set gravity property
             fourR.GravityProperty.Gx = 0;
@@ -461,7 +457,6 @@ namespace RAUserInterface
             link4.ParentRobot = fiveR;
             link5.ParentRobot = fiveR;
 
-            //***************** Test ****************
             link1.LinkMassProperty.Mass = 26.98; link1.LinkMassProperty.Ixx = 0.322;
             // These values are the same as those of the KUKA KR5 sample's first five links.
             link1.LinkMassProperty.Iyy = 0.467; link1.LinkMassProperty.Izz = 0.478;
@@ -490,7 +485,6 @@ namespace RAUserInterface
             link5.LinkMassProperty.Ixy = 0; link5.LinkMassProperty.Iyz = 0;
             link5.LinkMassProperty.Izx = 0; link5.LinkCGProperty.Rx = 0;
             link5.LinkCGProperty.Ry = -0.01; link5.LinkCGProperty.Rz = -0.033;
-            //*****************************************
 
             // set gravity property
             fiveR.GravityProperty.Gx = 0;
