@@ -216,7 +216,6 @@ namespace RAModel
         OpenGL.glMultMatrixf(_tempEndTransF);
         // Draw the callList
         OpenGL.glCallList(callListID);
-        OpenGL.glCallList(callListID);
         OpenGL.glPopMatrix();
       }
       else
